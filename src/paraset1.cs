@@ -1104,7 +1104,7 @@ namespace paraset1
             {
                 DateTime dateTime = System.DateTime.Now;
                 path = initPath;
-                plotpath = this.folderBrowserDialog.SelectedPath + "\\";
+                plotpath = this.folderBrowserDialog.SelectedPath + Path.DirectorySeparatorChar;
                 this.tbFolder.Text = plotpath;
                 this.tbLoad.Text = "*";
                 this.tbSave.Text = "*";
