@@ -4,4 +4,5 @@ set -e
 cd "$(dirname "$0")"
 dotnet build src/paraEs.csproj -nologo -v q
 cd src/bin/Debug/net48
+../../../../stubs/fastdm/link
 exec mono paraEs.exe

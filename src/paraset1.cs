@@ -1953,7 +1953,7 @@ namespace paraset1
                 int datCount = 0;
                 datCount = stdout_str.LastIndexOf(".dat", iterationCount);
                 int pathCount = 0;
-                pathCount = stdout_str.LastIndexOf(@"\", datCount);
+                pathCount = stdout_str.LastIndexOf(Path.DirectorySeparatorChar, datCount);
                 string fileName = stdout_str.Substring(pathCount, datCount - pathCount + 4);
                 setErrorLog(fileName, "fastdmの推定に失敗しました");
                 return false;

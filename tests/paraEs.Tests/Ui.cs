@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -12,6 +13,36 @@ using paraset1;
 static class Ui
 {
     const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+    static readonly string stubs;
+
+    /// <summary>Makes fast-dm's stand-ins reachable from the working folder, as start.sh does.</summary>
+    static Ui()
+    {
+        string root = Directory.GetCurrentDirectory();
+        while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
+        stubs = Path.Combine(root, "stubs");
+        Run(Path.Combine(stubs, "fastdm", "link"), "");
+    }
+
+    static void Run(string file, string arguments)
+    {
+        using (Process p = Process.Start(new ProcessStartInfo(file, arguments) { UseShellExecute = false }))
+        {
+            p.WaitForExit();
+        }
+    }
+
+    /// <summary>Writes trials that RWiener's rwiener draws (seed 1) as a .dat; rows is an R expression of
+    /// w(n, a, t0, zr, v[, condition]) calls, rbind-ed where there are several.</summary>
+    public static string Rwiener(string dat, string rows)
+    {
+        Run("Rscript", "-e \"library(RWiener); set.seed(1); "
+            + "w <- function(n, a, t0, zr, v, ...) { d <- rwiener(n, a, t0, zr, v); "
+            + "cbind(..., ifelse(d$resp == 'upper', 1, 0), round(d$q, 3)) }; "
+            + "write.table(" + rows + ", '" + dat + "', row.names = FALSE, col.names = FALSE, quote = FALSE)\"");
+        return dat;
+    }
 
     public static T Get<T>(object o, string name)
     {
@@ -55,6 +86,7 @@ static class Ui
     /// <summary>Opens the main window and picks a data file through ファイル選択's dialog.</summary>
     public static frmMain Open(string datPath)
     {
+        if (!File.Exists(datPath)) throw new FileNotFoundException(datPath);
         var main = new frmMain();
         main.Show();
         var dialog = Get<OpenFileDialog>(main, "ofdDataFile");
