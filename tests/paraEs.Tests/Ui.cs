@@ -76,6 +76,12 @@ static class Ui
         return texts;
     }
 
+    /// <summary>Closes every window that a test opened.</summary>
+    public static void CloseAll()
+    {
+        foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+    }
+
     public static string NewFolder()
     {
         string dir = Path.Combine(Path.GetTempPath(), "paraEs_" + Guid.NewGuid().ToString("N"));

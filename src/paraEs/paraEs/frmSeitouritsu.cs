@@ -75,6 +75,7 @@ namespace paraset1 {
             clikedItem = string.Empty;
             outputLst.Clear();
             getOutputLst();
+            editgraphFileNameLst();
 
             tbPcaPath.Text = logFilePath.Replace(".log", ".pca");
             
@@ -451,6 +452,7 @@ namespace paraset1 {
                         frmg.folderPath = this.folderPath;
                         //地点、hospitalからの情報を含まない
                         frmg.fileName = fileName;
+                        frmg.label = this.label;
                         frmg.ctlFileNameLst = ctlFileNameLst;
                         frmg.logFilePath = pcaFilePath.Replace(".pca", ".log");
                         frmg.ksPlotFilePath = getPlotFilePath(clikedItem, "_ks.txt");
