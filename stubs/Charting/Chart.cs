@@ -144,7 +144,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             double raw = (range[1] - range[0]) / 5, power = Math.Pow(10, Math.Floor(Math.Log10(raw)));
             double step = axis.Interval > 0 ? axis.Interval : power * (raw / power >= 5 ? 5 : raw / power >= 2 ? 2 : 1);
             double first = Math.Ceiling(range[0] / step - 1e-9) * step;
-            return Enumerable.Range(0, (int)Math.Floor((range[1] - first) / step + 1e-9) + 1).Select(i => first + i * step).Take(200).ToArray();
+            return Enumerable.Range(0, (int)Math.Floor((range[1] - first) / step + 1e-9) + 1).Select(i => first + i * step).ToArray();
         }
 
         protected override void OnPaint(PaintEventArgs e)

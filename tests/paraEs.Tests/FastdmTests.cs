@@ -40,8 +40,7 @@ public class FastdmTests
             foreach (string method in new[] { "ks", "ml" })
             {
                 var values = Out(dir + "data_" + method + ".out");
-                Assert.Equal(new[] { "method", "precision", "a", "zr", "v", "t0", "d", "szr", "sv", "st0", "fit" },
-                    values.Keys.OrderBy(k => Array.IndexOf(new[] { "method", "precision", "a", "zr", "v", "t0", "d", "szr", "sv", "st0", "fit" }, k)));
+                Assert.Equal(new[] { "method", "precision", "a", "zr", "v", "t0", "d", "szr", "sv", "st0", "fit" }, values.Keys);
                 Assert.Equal(method, values["method"]);
                 Assert.Equal(0.5, Number(values["zr"]));
                 Assert.InRange(Number(values["a"]), 0.95, 1.45);
