@@ -1063,7 +1063,7 @@ namespace paraset1
                 exe_flg = runExe(exePath, "\"" + item + "\"", true);
                 if (!exe_flg)
                 {
-                    setErrorLog(item, "fast-dm法推定失敗");
+                    lvErrorLog.Items.Add(new ListViewItem(new string[] { item.Replace(plotpath, ""), "fast-dm法推定失敗", item }));
                 }
             }
             Cursor.Current = Cursors.Default;
@@ -1872,7 +1872,7 @@ namespace paraset1
                 {
                     foreach (string[] yitem in yseitouritsuLst)
                     {
-                        if (fileNamest == yitem[0])
+                        if (fileNamest == yitem[0] && (yitem[2] == label || yitem[1] == "ez"))
                         {
                             switch (yitem[1])
                             {
@@ -1954,7 +1954,7 @@ namespace paraset1
                 datCount = stdout_str.LastIndexOf(".dat", iterationCount);
                 int pathCount = 0;
                 pathCount = stdout_str.LastIndexOf(Path.DirectorySeparatorChar, datCount);
-                string fileName = stdout_str.Substring(pathCount, datCount - pathCount + 4);
+                string fileName = stdout_str.Substring(pathCount + 1, datCount - pathCount - 1);
                 setErrorLog(fileName, "fastdmの推定に失敗しました");
                 return false;
             }

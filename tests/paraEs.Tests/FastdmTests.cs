@@ -67,6 +67,18 @@ public class FastdmTests
             Assert.False(values.ContainsKey("v"));
             Assert.True(Number(values["v_easy"]) > Number(values["v_hard"]) + 0.5);
             Assert.True(File.Exists(dir + "cond_easy_ez.out"));
+
+            Ui.Call(main, "btnPlot_Click");
+            var rows = File.ReadAllLines(dir + Ui.Get<TextBox>(main, "tbLog").Text + ".pca").Select(l => l.Split('\t').Select(s => s.Trim()).ToArray());
+            var predicted = new List<double>();
+            foreach (string condition in new[] { "easy", "hard" })
+            {
+                string[] pca = rows.Single(f => f[0] == "cond_" + condition);
+                Assert.InRange(Number(pca[3]), Number(pca[1]) - 0.05, Number(pca[1]) + 0.05);
+                predicted.Add(Number(pca[3]));
+            }
+            Assert.True(predicted[0] > predicted[1] + 0.2);
+            Ui.CloseAll();
         }
     }
 
@@ -80,8 +92,14 @@ public class FastdmTests
             Ui.Get<TextBox>(main, "tbLoad").Text = "*";
 
             Assert.Equal(new[] { "fast-dm法による推定に失敗しました。" }, Estimate(main, ks: false));
-            var rows = Ui.Get<ListView>(main, "lvErrorLog").Items.Cast<ListViewItem>().ToList();
-            Assert.Contains(rows, r => r.Text.Contains("bad.dat") && r.SubItems[1].Text == "fastdmの推定に失敗しました");
+            ListView log = Ui.Get<ListView>(main, "lvErrorLog");
+            ListViewItem row = log.Items.Cast<ListViewItem>().Single(r => r.SubItems[1].Text == "fastdmの推定に失敗しました");
+            Assert.Equal(new[] { "bad", dir + "bad.dat" }, new[] { row.Text, row.SubItems[2].Text });
+            Assert.Contains(log.Items.Cast<ListViewItem>(), r => r.Text == "experiment_ml.ctl" && r.SubItems[2].Text == dir + "experiment_ml.ctl");
+            row.Selected = true;
+            Ui.Call(main, "lvErrorLog_MouseDown", null, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+            Ui.Call(main, "cmsRightClick_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem { Name = "PathCopy" }));
+            Assert.Equal(dir + "bad.dat", Clipboard.GetText());
             Assert.True(File.Exists(dir + "good_ml.out"));
             Assert.False(File.Exists(dir + "bad_ml.out"));
         }

@@ -131,22 +131,6 @@ public class MainFormTests
     }
 
     [Fact]
-    public void ErrorLogCopiesTheRowsPath()
-    {
-        string dir = Ui.NewFolder();
-        using (frmMain main = Ui.Open(Data(dir)))
-        {
-            Ui.Call(main, "setErrorLog", "broken", "fastdmの推定に失敗しました");
-            ListView log = Ui.Get<ListView>(main, "lvErrorLog");
-            log.Items[0].Selected = true;
-            Ui.Call(main, "lvErrorLog_MouseDown", null, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
-            Ui.Call(main, "cmsRightClick_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem { Name = "PathCopy" }));
-
-            Assert.Equal(dir + "broken.dat", Clipboard.GetText());
-        }
-    }
-
-    [Fact]
     public void ListWindowListsTheDataFiles()
     {
         string dir = Ui.NewFolder();
