@@ -1057,12 +1057,12 @@ namespace paraset1
                 System.IO.File.Delete(outPath);
             }
 
-            bool exe_flg = false;
+            bool exe_flg = true;
             foreach (string item in ctlFileNameLst)
             {
-                exe_flg = runExe(exePath, "\"" + item + "\"", true);
-                if (!exe_flg)
+                if (!runExe(exePath, "\"" + item + "\"", true))
                 {
+                    exe_flg = false;
                     lvErrorLog.Items.Add(new ListViewItem(new string[] { item.Replace(plotpath, ""), "fast-dm法推定失敗", item }));
                 }
             }
@@ -1182,6 +1182,10 @@ namespace paraset1
             Cursor.Current = Cursors.WaitCursor;
             this.Enabled = false;
             outFileNameLst.Clear();
+            ezOutFileNameLst.Clear();
+            plotFileNameLst.Clear();
+            ezPlotFileNameLst.Clear();
+            yosokuSeitouritsuLst.Clear();
 
             List<string> labelLst = new List<string>();
 
@@ -1253,6 +1257,7 @@ namespace paraset1
                     }
                     dependLst = this.getDependName(line, dependLst);
                 }
+                streamR.Close();
                 if (param_a.state == "set")
                 {
                     a = " -a " + param_a.value + " ";
@@ -1437,6 +1442,7 @@ namespace paraset1
                     p1 = " -v " + s2s[1];
                     q1 = " -t " + s2s[2];
                 }
+                streamR.Close();
 
                 string exePath = string.Empty;
                 exePath = getPlot30Path(exePath);
@@ -1540,7 +1546,6 @@ namespace paraset1
                     }
 
                     string logFilePath = plotpath + tbLog.Text + ".log";
-                    StreamWriter sw = new StreamWriter(logFilePath, true, System.Text.Encoding.GetEncoding("shift_jis"));
 
                     string ss
                         = par_file
@@ -1558,9 +1563,13 @@ namespace paraset1
                         + string.Format("{0, 9}", "EZ")
                         + "\r\n";
 
-                    // テキストファイルに書き出し
-                    sw.Write(ss);
-                    sw.Close();
+                    // テキストファイルに書き出し（同じ行が書かれていない場合）
+                    if (!File.Exists(logFilePath) || !File.ReadAllText(logFilePath, System.Text.Encoding.GetEncoding("shift_jis")).Contains(ss))
+                    {
+                        StreamWriter sw = new StreamWriter(logFilePath, true, System.Text.Encoding.GetEncoding("shift_jis"));
+                        sw.Write(ss);
+                        sw.Close();
+                    }
                 }
             }
 
@@ -1606,6 +1615,10 @@ namespace paraset1
                 {
                     line = streamR.ReadLine();
                     string[] splitValue = splitInTabOrSpace(line);
+                    if (splitValue.Count() < 2)
+                    {
+                        continue;
+                    }
                     retsuNum = splitValue.Count();
                 }
                 streamR.Close();
@@ -1716,9 +1729,9 @@ namespace paraset1
             Encoding enc = Encoding.GetEncoding("Shift_JIS");
 
             // レイアウト数を超える場合
-            if (byteCount < enc.GetByteCount(value))
+            while (byteCount < enc.GetByteCount(value))
             {
-                value = value.Substring(0, byteCount);
+                value = value.Substring(0, value.Length - 1);
             }
 
             // Pad right with spaces
@@ -1790,6 +1803,10 @@ namespace paraset1
             {
                 line = streamR.ReadLine();
                 string[] splitValue = splitInTabOrSpace(line);
+                if (splitValue.Count() < 2)
+                {
+                    continue;
+                }
                 int seitou = int.Parse(splitValue[correctNum]);
                 if (label != string.Empty)
                 {
@@ -1916,10 +1933,10 @@ namespace paraset1
         private bool runExe(string exePath, string command, bool dispMode)
         {
             // エンコードを変換
-            Encoding asciiEncoding = Encoding.ASCII;
+            Encoding unicodeEncoding = Encoding.Unicode;
             Encoding sjisEncoding = Encoding.GetEncoding("Shift_JIS");
-            byte[] tempBytes = asciiEncoding.GetBytes(command);
-            byte[] sjisBytes = Encoding.Convert(asciiEncoding, sjisEncoding, tempBytes);
+            byte[] tempBytes = unicodeEncoding.GetBytes(command);
+            byte[] sjisBytes = Encoding.Convert(unicodeEncoding, sjisEncoding, tempBytes);
             string sjisStr = sjisEncoding.GetString(sjisBytes);
 
             //ProcessStartInfoオブジェクトを作成
@@ -1940,6 +1957,8 @@ namespace paraset1
             //アプリケーションを起動
             System.Diagnostics.Process proc = null;
             proc = Process.Start(psInfo);
+            //標準エラー出力は非同期で読み捨てる（パイプが詰まらないように）
+            proc.BeginErrorReadLine();
 
             //標準出力された内容を読み取る
             string stdout_str = proc.StandardOutput.ReadToEnd();
@@ -2506,7 +2525,7 @@ namespace paraset1
 
         private string[] splitInTabOrSpace(string value)
         {
-            string[] list = null;
+            string[] list = new string[] { value };
             if (value.Contains('\t'))
             {
                 list = value.Split(new char[] { '\t' });

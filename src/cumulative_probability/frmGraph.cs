@@ -195,6 +195,7 @@ namespace paraset1
                 string line = loadStreamReader.ReadLine();
                 // tabかスペース（' '）で分割する
                 string[] separator = splitInTabOrSpace(line);
+                if (separator.Length < 2) { continue; }
 
                 int firstIndex = 0;
                 int secondIndex = 1;
@@ -322,19 +323,22 @@ namespace paraset1
 
             foreach (string outFilePath in outFilePathLst)
             {
-                if (outFilePath != string.Empty || outFilePath != null)
+                if (outFilePath != string.Empty && outFilePath != null)
                 {
                     cbSave.Items.Add(outFilePath);
                 }
             }
-            cbSave.Items.Add(ezOutFilePath);            
-            cbSave.Text = cbSave.Items[0].ToString();
+            if (ezOutFilePath != string.Empty && ezOutFilePath != null)
+            {
+                cbSave.Items.Add(ezOutFilePath);
+            }
+            cbSave.Text = cbSave.Items.Count > 0 ? cbSave.Items[0].ToString() : string.Empty;
 
             tbLog.Text = logFilePath;
             
             foreach (string ctlFileName in ctlFileNameLst)
             {
-                if (ctlFileName != string.Empty || ctlFileName != null)
+                if (ctlFileName != string.Empty && ctlFileName != null)
                 {
                     cbCtl.Items.Add(ctlFileName);
                 }
@@ -625,7 +629,7 @@ namespace paraset1
         /// <returns></returns>
         private string[] splitInTabOrSpace(string value)
         {
-            string[] wk = null;
+            string[] wk = { value };
             if (value.Contains('\t'))
             {
                 wk = value.Split('\t');

@@ -56,7 +56,9 @@ public class ChartTests : IDisposable
     [Fact]
     public void ResultsListOpensBothGraphs()
     {
-        frmMain main = Ui.Open(Ui.Rwiener(dir + "data.dat", "w(200, 1.2, 0.3, 0.5, 1)"));
+        string dat = Ui.Rwiener(dir + "data.dat", "w(200, 1.2, 0.3, 0.5, 1)");
+        File.AppendAllText(dat, "\n");
+        frmMain main = Ui.Open(dat);
         Ui.Messages(() => Ui.Call(main, "btnExe_Click"));
         Ui.Messages(() => Ui.Call(main, "btnFastdm_Click"));
         Ui.Call(main, "btnPlot_Click");
@@ -73,6 +75,7 @@ public class ChartTests : IDisposable
         frmSeitouritsu scatter = Open<frmSeitouritsu>();
         Chart accuracy = Ui.Get<Chart>(scatter, "chtGraph");
         Assert.Single(accuracy.Series["正答率"].Points);
+        Assert.Single(Ui.Get<Chart>(scatter, "chart50").Series["50ﾊﾟｰｾﾝﾀｲﾙ"].Points);
         ClickPoint(accuracy, "正答率", 0);
         Assert.Empty(Ui.Messages(() => ChooseGraph(scatter)));
         frmGraph fromPoint = Open<frmGraph>();
@@ -83,7 +86,7 @@ public class ChartTests : IDisposable
 
     frmGraph Graph(string label, params string[] methods)
     {
-        var graph = new frmGraph { folderPath = dir, fileName = "data", label = label, logFilePath = dir + "x.log", csOutFilePath = "", ezOutFilePath = "", ezPlotFilePath = "" };
+        var graph = new frmGraph { folderPath = dir, fileName = "data", label = label, logFilePath = dir + "x.log", csOutFilePath = "" };
         graph.ctlFileNameLst.Add(dir + "experiment_ks.ctl");
         graph.ctlFileNameLst.Add(dir + "experiment_ml.ctl");
         if (methods.Contains("ks"))
@@ -103,7 +106,7 @@ public class ChartTests : IDisposable
     [Fact]
     public void CumulativeGraphDrawsEachMethodAndTheSample()
     {
-        Write("data.dat", "1 0.5\n0 0.6\n1 0.7\n2 0.4\n");
+        Write("data.dat", "1 0.5\n0 0.6\n\n0.9\n1 0.7\n2 0.4\n");
         foreach (string m in new[] { "ks", "ml" })
         {
             Write("data_" + m + ".txt", "-1.00 0.000000\n0.00 " + (m == "ks" ? "0.300000" : "0.400000") + "\n1.00 1.000000\n");
@@ -118,6 +121,7 @@ public class ChartTests : IDisposable
         Assert.Equal(new[] { new[] { -0.6, 0.25 }, new[] { -0.4, 0.5 }, new[] { 0.5, 0.75 }, new[] { 0.7, 1 } }, Points(chart, "標本分布"));
         Assert.Equal("1.1", Ui.Get<Label>(Ui.Get<lblParamValue>(form, "lblKsParamValue"), "lblAValue").Text.Trim());
         Assert.Equal("1.3", Ui.Get<Label>(Ui.Get<lblParamValue>(form, "lblMlParamValue"), "lblAValue").Text.Trim());
+        Assert.Equal(new[] { dir + "data_ks.out", dir + "data_ml.out" }, Ui.Get<ComboBox>(form, "cbSave").Items.Cast<string>());
 
         Ui.Get<CheckBox>(form, "cbKs").Checked = false;
         Assert.False(chart.Series["fast-dmによる推定（ks）"].Enabled);
@@ -134,16 +138,18 @@ public class ChartTests : IDisposable
     }
 
     /// <summary>Opens 正答率散布図 for ks and the condition easy, as dispSeitouritsuGraph does, on two labelled data
-    /// sets and a .pca row (subj3_easy) that no data file holds.</summary>
+    /// sets, a .pca row (subj3_easy) that no data file holds and one (subj4_easy) without the accuracies that a failed
+    /// estimation leaves empty.</summary>
     frmSeitouritsu Scatter()
     {
-        Write("subj1.dat", "easy 1 0.5\nhard 0 0.6\neasy 1 0.7\n");
-        Write("subj2.dat", "easy 1 0.4\nhard 1 0.8\neasy 0 0.9\n");
+        Write("subj1.dat", "easy 1 0.5\nhard 0 0.6\neasy 1 0.7\neasy 1 0.9\n");
+        Write("subj2.dat", "easy 1 0.4\nhard 1 0.8\neasy 1 0.3\neasy 1 0.2\n");
         Write("x.pca", "fileName\t正答率\tks\tml\tcs\tez\n"
+            + "subj3_easy\t0.5\t0.5\t0.5\t\t0.5\n"
             + "subj1_easy    \t1     \t0.9\t0.8\t\t0.7\n"
             + "subj1_hard\t0\t0.2\t0.1\t\t0.3\n"
             + "subj2_easy\t0.5\t0.6\t0.4\t\t0.5\n"
-            + "subj3_easy\t0.5\t0.5\t0.5\t\t0.5\n");
+            + "subj4_easy\t0.5\t\t\t\t\n");
         Write("experiment_ks.ctl", "method ks\nprecision 3\ndepends v condition\nformat condition RESPONSE TIME\n");
         var scatter = new frmSeitouritsu
         {
@@ -154,7 +160,7 @@ public class ChartTests : IDisposable
         foreach (string subj in new[] { "subj1", "subj2" })
         {
             Write(subj + "_ks.out", "method = ks\nprecision = 3\na = 1.1\nv_easy = 1\nv_hard = 0.5\n");
-            Write(subj + "_easy_ks.txt", "-0.01 0.000000\n0.00 0.200000\n0.01 0.400000\n0.02 0.600000\n0.03 0.800000\n0.04 1.000000\n");
+            Write(subj + "_easy_ks.txt", "-0.02 0.000000\n0.00 0.200000\n0.02 0.400000\n0.04 0.600000\n0.06 0.800000\n0.08 1.000000\n");
             scatter.graphFileNameLst.Add(subj);
             scatter.outputStrLst.Add(subj + "\teasy,hard");
             scatter.outFilePathLst.Add(dir + subj + "_ks.out");
@@ -169,11 +175,11 @@ public class ChartTests : IDisposable
     {
         frmSeitouritsu scatter = Scatter();
 
-        Assert.Equal(new[] { new[] { 1.0, 0.9 }, new[] { 0.5, 0.6 }, new[] { 0.5, 0.5 } }, Points(Ui.Get<Chart>(scatter, "chtGraph"), "正答率"));
+        Assert.Equal(new[] { new[] { 0.5, 0.5 }, new[] { 1.0, 0.9 }, new[] { 0.5, 0.6 }, new[] { 0.5, -1 } }, Points(Ui.Get<Chart>(scatter, "chtGraph"), "正答率"));
         Assert.Equal(2, Ui.Get<Chart>(scatter, "chart25").Series["25ﾊﾟｰｾﾝﾀｲﾙ"].Points.Count);
         Assert.Equal(2, Ui.Get<Chart>(scatter, "chart75").Series["75ﾊﾟｰｾﾝﾀｲﾙ"].Points.Count);
         Chart chart50 = Ui.Get<Chart>(scatter, "chart50");
-        Assert.Equal(new[] { 0.5, 0.4 }, chart50.Series["50ﾊﾟｰｾﾝﾀｲﾙ"].Points.Select(p => p.XValue));
+        Assert.Equal(new[] { new[] { 0.7, 0.03 }, new[] { 0.3, 0.03 } }, Points(chart50, "50ﾊﾟｰｾﾝﾀｲﾙ"));
     }
 
     [Fact]
@@ -182,14 +188,18 @@ public class ChartTests : IDisposable
         frmSeitouritsu scatter = Scatter();
         Chart accuracy = Ui.Get<Chart>(scatter, "chtGraph");
 
-        ClickPoint(accuracy, "正答率", 0);
+        ClickPoint(accuracy, "正答率", 1);
         Assert.Empty(Ui.Messages(() => ChooseGraph(scatter)));
         frmGraph graph = Open<frmGraph>();
         Assert.Equal("subj1", graph.fileName);
         Assert.Equal("easy", graph.label);
-        Assert.Equal(new[] { new[] { 0.5, 0.5 }, new[] { 0.7, 1 } }, Points(Ui.Get<Chart>(graph, "chtGraph"), "標本分布"));
+        Assert.Equal(new[] { new[] { 0.5, 0.333333 }, new[] { 0.7, 0.666667 }, new[] { 0.9, 1 } }, Points(Ui.Get<Chart>(graph, "chtGraph"), "標本分布"));
 
-        ClickPoint(accuracy, "正答率", 2);
+        ClickPoint(Ui.Get<Chart>(scatter, "chart50"), "50ﾊﾟｰｾﾝﾀｲﾙ", 1);
+        Assert.Empty(Ui.Messages(() => ChooseGraph(scatter)));
+        Assert.Equal("subj2", Open<frmGraph>().fileName);
+
+        ClickPoint(accuracy, "正答率", 0);
         Assert.Equal(new[] { "subj3_easy.dat は3列データのため、実験状態なしではグラフを作成できません。" }, Ui.Messages(() => ChooseGraph(scatter)));
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using paraset1;
 using Xunit;
@@ -109,27 +110,32 @@ public class FastdmTests
     public void ResultsListWritesPlotsLogAndAccuracies()
     {
         string dir = Ui.NewFolder();
-        string dat = Ui.Rwiener(dir + "data.dat", "w(200, 1.2, 0.3, 0.5, 1)");
+        string name = "被験者データ一二三四五";
+        string dat = dir + name + ".dat";
+        File.Move(Ui.Rwiener(dir + "data.dat", "w(200, 1.2, 0.3, 0.5, 1)"), dat);
         using (frmMain main = Ui.Open(dat))
         {
+            Ui.Get<TextBox>(main, "tbCtlFileName").Text = "実験";
             Estimate(main, ks: false);
             Ui.Call(main, "btnPlot_Click");
+            using (File.Open(dir + name + "_ml.out", FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+            using (File.Open(dir + name + "_ez.out", FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+            Ui.Call(main, "btnPlot_Click");
 
-            string[] plot = File.ReadAllLines(dir + "data_ml.txt");
+            string[] plot = File.ReadAllLines(dir + name + "_ml.txt");
             Assert.Equal(0, Number(plot.First().Split(' ')[1]), 2);
             Assert.Equal(1, Number(plot.Last().Split(' ')[1]), 2);
-            Assert.True(File.Exists(dir + "data_EZ.txt"));
+            Assert.True(File.Exists(dir + name + "_EZ.txt"));
             string log = dir + Ui.Get<TextBox>(main, "tbLog").Text + ".log";
-            Assert.EndsWith("EZ", File.ReadAllLines(log).Last());
+            Assert.Single(File.ReadAllLines(log), l => l.EndsWith("EZ"));
 
-            string[] pca = File.ReadAllLines(dir + Ui.Get<TextBox>(main, "tbLog").Text + ".pca")[1].Split('\t').Select(s => s.Trim()).ToArray();
+            string[] pca = File.ReadAllLines(dir + Ui.Get<TextBox>(main, "tbLog").Text + ".pca", Encoding.GetEncoding("shift_jis"))[1].Split('\t').Select(s => s.Trim()).ToArray();
             double correct = File.ReadAllLines(dat).Count(l => l.StartsWith("1 ")) / 200.0;
-            Assert.Equal("data", pca[0]);
+            Assert.Equal("被験者データ一二三四", pca[0]);
             Assert.Equal(correct, Number(pca[1]), 6);
             Assert.InRange(Number(pca[3]), correct - 0.05, correct + 0.05);
             Assert.InRange(Number(pca[5]), correct - 0.05, correct + 0.05);
-            Form list = Application.OpenForms.Cast<Form>().Single(f => f is frmList);
-            list.Close();
+            Ui.CloseAll();
         }
     }
 }

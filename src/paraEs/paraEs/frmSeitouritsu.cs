@@ -22,6 +22,8 @@ namespace paraset1 {
         public List<string> ezPlotFilePathLst = new List<string>();
         // 各散布図に対しての処理であるため、ファイル名に複数パスあるものは使用しない
         private List<string> fileNameLst = new List<string>();
+        // パーセンタイル散布図の点に対応するファイル名（method出力ファイルの無いものは除く）
+        private List<string> percentileFileNameLst = new List<string>();
 
         private List<string> ksPlotFilePath = new List<string>();
         private List<string> mlPlotFilePath = new List<string>();
@@ -260,6 +262,7 @@ namespace paraset1 {
 
         private void drawGraphResponseTime(string method, string label, double percentile, List<graphValueList> dataLst) {
             char[] delimiter = { ' ', ',', '\t' };
+            percentileFileNameLst.Clear();
             foreach (string fileName in fileNameLst) {
                 string[] fileNameBuf = fileName.Split('_');
 
@@ -278,6 +281,9 @@ namespace paraset1 {
                     while (sr.Peek() >= 0) {
                         string stBuf = sr.ReadLine().TrimEnd();
                         string[] line = stBuf.Split(delimiter);
+                        if (line.Count() < 2) { continue; }
+                        if (fileNameBuf.Length == 2 && line[0] != fileNameBuf[1]) { continue; }
+                        if (fileNameBuf.Length == 3 && (line[0] != fileNameBuf[1] || line[1] != fileNameBuf[2])) { continue; }
                         Double accuracy = 0;
                         int lineNum = line.Count();
                         accuracy = Double.Parse(line[lineNum - 1]);
@@ -305,7 +311,7 @@ namespace paraset1 {
                         } else if (minVlaue > (percentile / 100)) {
                             maxValue = minVlaue;
                             Double maxAccuracyBuf = Double.Parse(line[0]);
-                            fileGraph25y = minAccuracy + (((percentile / 100) - minValue) * 0.01) / (maxValue - minValue);
+                            fileGraph25y = minAccuracy + (((percentile / 100) - minValue) * (maxAccuracyBuf - minAccuracy)) / (maxValue - minValue);
                             break;
                         } else {
                             fileGraph25y = Double.Parse(line[0]);
@@ -318,6 +324,7 @@ namespace paraset1 {
                     tempGraph25.x = graph25xValue;
                     tempGraph25.y = fileGraph25y;
                     dataLst.Add(tempGraph25);
+                    percentileFileNameLst.Add(fileName);
                 }
             }
         }
@@ -373,7 +380,7 @@ namespace paraset1 {
 
                     //NaNのインデックスと合致するか確認
                     double yValue;
-                    if (accuracy[yValueIndex] != "NaN(非数値)") {
+                    if (accuracy[yValueIndex] != "NaN(非数値)" && accuracy[yValueIndex] != "") {
                         yValue = Double.Parse(accuracy[yValueIndex]);
                     } else {
                         yValue = -1;
@@ -418,7 +425,7 @@ namespace paraset1 {
                     return;
                 } else {
                     int dataCount = ret.PointIndex;
-                    clikedItem = getFilePath(dataCount);
+                    clikedItem = ret.Series.Name == "正答率" ? getFilePath(dataCount) : percentileFileNameLst[dataCount];
                     ContextMenuStrip cmsGraphPoint = new ContextMenuStrip();
                     cmsGraphPoint.Items.Clear();
                     cmsGraphPoint.Items.Add(new ToolStripMenuItem() { Name = "ID", Text = clikedItem, Font = new Font("メイリオ", 9, FontStyle.Bold) });
@@ -600,7 +607,7 @@ namespace paraset1 {
             DateTime dt = DateTime.Today;
             string logPath = folderPath + "logPercentile" + percentile + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".plog";
 
-            StreamWriter swLog = new StreamWriter(logPath, false, System.Text.Encoding.GetEncoding("Shift_Jis"));
+            StreamWriter swLog = new StreamWriter(logPath, true, System.Text.Encoding.GetEncoding("Shift_Jis"));
             // result整数値
             swLog.Write("result = ");
             swLog.WriteLine(value);
