@@ -166,7 +166,7 @@ namespace paraset1
         ///	数値指定のテキストボックスにフォーカスを移す。
 
         /// </summary>
-        public void forcusTextBox()
+        public void focusTextBox()
         {
             this.tbValue.Focus();
         }
@@ -197,7 +197,7 @@ namespace paraset1
             frmMain main = this.FindForm() as frmMain;
             if (main != null)
             {
-                main.chekedAriNashiRadioButton();
+                main.checkedAriNashiRadioButton();
             }
         }
         #endregion

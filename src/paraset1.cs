@@ -66,8 +66,8 @@ namespace paraset1
             this.lbMethod = new System.Windows.Forms.Label();
             this.tbFolder = new System.Windows.Forms.TextBox();
             this.lblFolder = new System.Windows.Forms.Label();
-            this.lblctlfd = new System.Windows.Forms.Label();
-            this.lblfastdmplc = new System.Windows.Forms.Label();
+            this.lblCtlToFastdm = new System.Windows.Forms.Label();
+            this.lblFastdmToPlot = new System.Windows.Forms.Label();
             this.gbParam = new System.Windows.Forms.GroupBox();
             this.rbAri2 = new System.Windows.Forms.RadioButton();
             this.cbCs = new System.Windows.Forms.CheckBox();
@@ -306,29 +306,29 @@ namespace paraset1
             this.lblFolder.TabIndex = 77;
             this.lblFolder.Text = "フォルダ名";
             // 
-            // lblctlfd
+            // lblCtlToFastdm
             // 
-            this.lblctlfd.AutoSize = true;
-            this.lblctlfd.Font = new System.Drawing.Font("MS UI Gothic", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.lblctlfd.ForeColor = System.Drawing.Color.DarkGray;
-            this.lblctlfd.Location = new System.Drawing.Point(187, 426);
-            this.lblctlfd.Name = "lblctlfd";
-            this.lblctlfd.Size = new System.Drawing.Size(39, 27);
-            this.lblctlfd.TabIndex = 78;
-            this.lblctlfd.Text = "⇒";
-            this.lblctlfd.Visible = false;
+            this.lblCtlToFastdm.AutoSize = true;
+            this.lblCtlToFastdm.Font = new System.Drawing.Font("MS UI Gothic", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.lblCtlToFastdm.ForeColor = System.Drawing.Color.DarkGray;
+            this.lblCtlToFastdm.Location = new System.Drawing.Point(187, 426);
+            this.lblCtlToFastdm.Name = "lblCtlToFastdm";
+            this.lblCtlToFastdm.Size = new System.Drawing.Size(39, 27);
+            this.lblCtlToFastdm.TabIndex = 78;
+            this.lblCtlToFastdm.Text = "⇒";
+            this.lblCtlToFastdm.Visible = false;
             // 
-            // lblfastdmplc
+            // lblFastdmToPlot
             // 
-            this.lblfastdmplc.AutoSize = true;
-            this.lblfastdmplc.Font = new System.Drawing.Font("MS UI Gothic", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.lblfastdmplc.ForeColor = System.Drawing.Color.DarkGray;
-            this.lblfastdmplc.Location = new System.Drawing.Point(397, 426);
-            this.lblfastdmplc.Name = "lblfastdmplc";
-            this.lblfastdmplc.Size = new System.Drawing.Size(39, 27);
-            this.lblfastdmplc.TabIndex = 79;
-            this.lblfastdmplc.Text = "⇒";
-            this.lblfastdmplc.Visible = false;
+            this.lblFastdmToPlot.AutoSize = true;
+            this.lblFastdmToPlot.Font = new System.Drawing.Font("MS UI Gothic", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.lblFastdmToPlot.ForeColor = System.Drawing.Color.DarkGray;
+            this.lblFastdmToPlot.Location = new System.Drawing.Point(397, 426);
+            this.lblFastdmToPlot.Name = "lblFastdmToPlot";
+            this.lblFastdmToPlot.Size = new System.Drawing.Size(39, 27);
+            this.lblFastdmToPlot.TabIndex = 79;
+            this.lblFastdmToPlot.Text = "⇒";
+            this.lblFastdmToPlot.Visible = false;
             // 
             // gbParam
             // 
@@ -551,8 +551,8 @@ namespace paraset1
             this.Controls.Add(this.btnReset);
             this.Controls.Add(this.gbFileName);
             this.Controls.Add(this.gbParam);
-            this.Controls.Add(this.lblfastdmplc);
-            this.Controls.Add(this.lblctlfd);
+            this.Controls.Add(this.lblFastdmToPlot);
+            this.Controls.Add(this.lblCtlToFastdm);
             this.Controls.Add(this.btnPlot);
             this.Controls.Add(this.btnFastdm);
             this.Controls.Add(this.btnExe);
@@ -603,8 +603,8 @@ namespace paraset1
         private System.Windows.Forms.Label lbMethod;
         private System.Windows.Forms.TextBox tbFolder;
         private System.Windows.Forms.Label lblFolder;
-        private System.Windows.Forms.Label lblctlfd;
-        private System.Windows.Forms.Label lblfastdmplc;
+        private System.Windows.Forms.Label lblCtlToFastdm;
+        private System.Windows.Forms.Label lblFastdmToPlot;
         private System.Windows.Forms.GroupBox gbParam;
         private System.Windows.Forms.GroupBox gbFileName;
         public int retsuNum;
@@ -720,14 +720,12 @@ namespace paraset1
                 this.tbLoad.Text = this.ofdDataFile.SafeFileName.Replace(".dat", "");
                 this.tbLog.Text = dateTime.ToString("yyyyMMdd_HHmmss");
                 this.tbCtlFileName.Text = "experiment";
-                string saveFileNameStr = this.tbLoad.Text;
-                string saveFileNameStr1 = saveFileNameStr.Replace(".dat", "");
-                this.tbSave.Text = saveFileNameStr1;
+                this.tbSave.Text = this.tbLoad.Text.Replace(".dat", "");
                 this.btnExe.Visible = true;
                 this.btnFastdm.Visible = true;
                 this.btnPlot.Visible = true;
-                this.lblctlfd.Visible = true;
-                this.lblfastdmplc.Visible = true;
+                this.lblCtlToFastdm.Visible = true;
+                this.lblFastdmToPlot.Visible = true;
                 this.btnExe.Enabled = true;
                 this.lvErrorLog.Visible = true;
                 this.selectMethodCheck();
@@ -737,7 +735,7 @@ namespace paraset1
         /// <summary>
         /// ラベル指定（条件あり）がチェックされている場合
         /// </summary>
-        public void chekedAriNashiRadioButton()
+        public void checkedAriNashiRadioButton()
         {
             if (param_a.state == "depends" ||
             param_zr.state == "depends" ||
@@ -821,7 +819,7 @@ namespace paraset1
                 if (param_a.value == null)
                 {
                     MessageBox.Show("a の数値が空白です。入力してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    param_a.forcusTextBox();
+                    param_a.focusTextBox();
                     return;
                 }
             }
@@ -831,7 +829,7 @@ namespace paraset1
                 if (param_d.value == null)
                 {
                     MessageBox.Show("d の数値が空白です。入力してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    param_d.forcusTextBox();
+                    param_d.focusTextBox();
                     return;
                 }
             }
@@ -841,7 +839,7 @@ namespace paraset1
                 if (param_v.value == null)
                 {
                     MessageBox.Show("v の数値が空白です。入力してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    param_v.forcusTextBox();
+                    param_v.focusTextBox();
                     return;
                 }
             }
@@ -851,7 +849,7 @@ namespace paraset1
                 if (param_t0.value == null)
                 {
                     MessageBox.Show("t0 の数値が空白です。入力してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    param_t0.forcusTextBox();
+                    param_t0.focusTextBox();
                     return;
                 }
             }
@@ -861,7 +859,7 @@ namespace paraset1
                 if (param_sv.value == null)
                 {
                     MessageBox.Show("sv の数値が空白です。入力してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    param_sv.forcusTextBox();
+                    param_sv.focusTextBox();
                     return;
                 }
             }
@@ -871,7 +869,7 @@ namespace paraset1
                 if (param_szr.value == null)
                 {
                     MessageBox.Show("szr の数値が空白です。入力してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    param_szr.forcusTextBox();
+                    param_szr.focusTextBox();
                     return;
                 }
             }
@@ -881,7 +879,7 @@ namespace paraset1
                 if (param_st0.value == null)
                 {
                     MessageBox.Show("st0 の数値が空白です。入力してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    param_st0.forcusTextBox();
+                    param_st0.focusTextBox();
                     return;
                 }
             }
@@ -891,7 +889,7 @@ namespace paraset1
                 if (param_zr.value == null)
                 {
                     MessageBox.Show("zr の数値が空白です。入力してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    param_zr.forcusTextBox();
+                    param_zr.focusTextBox();
                     return;
                 }
             }
@@ -1009,7 +1007,7 @@ namespace paraset1
                 i++;
             }
             this.btnFastdm.Enabled = true;
-            this.lblctlfd.ForeColor = System.Drawing.Color.Black;
+            this.lblCtlToFastdm.ForeColor = System.Drawing.Color.Black;
             System.Windows.Forms.MessageBox.Show("コントロールファイルの作成に成功しました。", "ファイル作成完了", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
         }
 
@@ -1069,8 +1067,8 @@ namespace paraset1
             Cursor.Current = Cursors.Default;
             this.Enabled = true;
             this.Activate();
-            this.lblctlfd.ForeColor = System.Drawing.Color.DarkGray;
-            this.lblfastdmplc.ForeColor = System.Drawing.Color.Black;
+            this.lblCtlToFastdm.ForeColor = System.Drawing.Color.DarkGray;
+            this.lblFastdmToPlot.ForeColor = System.Drawing.Color.Black;
             if (exe_flg)
             {
                 System.Windows.Forms.MessageBox.Show("fast-dm法による推定に成功しました。", "fast-dm法推定成功", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
@@ -1113,8 +1111,8 @@ namespace paraset1
                 this.btnExe.Visible = true;
                 this.btnFastdm.Visible = true;
                 this.btnPlot.Visible = true;
-                this.lblctlfd.Visible = true;
-                this.lblfastdmplc.Visible = true;
+                this.lblCtlToFastdm.Visible = true;
+                this.lblFastdmToPlot.Visible = true;
                 this.btnExe.Enabled = true;
                 this.lvErrorLog.Visible = true;
                 this.selectMethodCheck();
@@ -1131,15 +1129,13 @@ namespace paraset1
             dpStr.name = string.Empty;
             dpStr.param = new List<string>();
 
-            int numIndex = 0;
-            numIndex = line.IndexOf("_");
+            int numIndex = line.IndexOf("_");
             if (numIndex <= 0)
             {
                 return dpList;
             }
             string numStr = line.Substring(numIndex + 1);
-            int num = 0;
-            num = numStr.IndexOf(" ");
+            int num = numStr.IndexOf(" ");
             string str = line.Substring(numIndex + 1, num);
             dpStr.name = str;
 
@@ -1169,15 +1165,15 @@ namespace paraset1
         }
         private void btnPlot_Click(object sender, EventArgs e)
         {
-            string a = string.Empty;
-            string p = string.Empty;
-            string q = string.Empty;
-            string r = string.Empty;
-            string s = string.Empty;
-            string t = string.Empty;
-            string u = string.Empty;
-            string v = string.Empty;
-            string w = string.Empty;
+            string aOption = string.Empty;
+            string zrOption = string.Empty;
+            string vOption = string.Empty;
+            string t0Option = string.Empty;
+            string szrOption = string.Empty;
+            string svOption = string.Empty;
+            string st0Option = string.Empty;
+            string dOption = string.Empty;
+            string precisionOption = string.Empty;
 
             Cursor.Current = Cursors.WaitCursor;
             this.Enabled = false;
@@ -1186,8 +1182,6 @@ namespace paraset1
             plotFileNameLst.Clear();
             ezPlotFileNameLst.Clear();
             yosokuSeitouritsuLst.Clear();
-
-            List<string> labelLst = new List<string>();
 
             if (cbKs.Checked == true)
             {
@@ -1222,37 +1216,36 @@ namespace paraset1
                 while (streamR.Peek() >= 0)
                 {
                     line = streamR.ReadLine();
-                    string s1 = line;
-                    string[] sArray = s1.Split('=');
+                    string[] sArray = line.Split('=');
                     string param = sArray[0].Trim();
                     switch (param)
                     {
                         case "a":
-                            a = " -a " + sArray[1] + " ";
+                            aOption = " -a " + sArray[1] + " ";
                             break;
                         case "zr":
-                            p = " -z " + sArray[1] + " ";
+                            zrOption = " -z " + sArray[1] + " ";
                             break;
                         case "v":
-                            q = " -v " + sArray[1] + " ";
+                            vOption = " -v " + sArray[1] + " ";
                             break;
                         case "t0":
-                            r = " -t " + sArray[1] + " ";
+                            t0Option = " -t " + sArray[1] + " ";
                             break;
                         case "d":
-                            v = " -d " + sArray[1] + " ";
+                            dOption = " -d " + sArray[1] + " ";
                             break;
                         case "szr":
-                            s = " -Z " + sArray[1] + " ";
+                            szrOption = " -Z " + sArray[1] + " ";
                             break;
                         case "sv":
-                            t = " -V " + sArray[1] + " ";
+                            svOption = " -V " + sArray[1] + " ";
                             break;
                         case "st0":
-                            u = " -T " + sArray[1] + " ";
+                            st0Option = " -T " + sArray[1] + " ";
                             break;
                         case "pre":
-                            w = " -p " + sArray[1] + " ";
+                            precisionOption = " -p " + sArray[1] + " ";
                             break;
                     }
                     dependLst = this.getDependName(line, dependLst);
@@ -1260,81 +1253,76 @@ namespace paraset1
                 streamR.Close();
                 if (param_a.state == "set")
                 {
-                    a = " -a " + param_a.value + " ";
+                    aOption = " -a " + param_a.value + " ";
                 }
                 if (param_zr.state == "set")
                 {
-                    p = " -z " + param_zr.value + " ";
+                    zrOption = " -z " + param_zr.value + " ";
                 }
                 if (param_v.state == "set")
                 {
-                    q = " -v " + param_v.value + " ";
+                    vOption = " -v " + param_v.value + " ";
                 }
                 if (param_t0.state == "set")
                 {
-                    r = " -t " + param_t0.value + " ";
+                    t0Option = " -t " + param_t0.value + " ";
                 }
                 if (param_d.state == "set")
                 {
-                    v = " -d " + param_d.value + " ";
+                    dOption = " -d " + param_d.value + " ";
                 }
                 if (param_st0.state == "set")
                 {
-                    u = " -T " + param_st0.value + " ";
+                    st0Option = " -T " + param_st0.value + " ";
                 }
                 if (param_sv.state == "set")
                 {
-                    t = " -V " + param_sv.value + " ";
+                    svOption = " -V " + param_sv.value + " ";
                 }
                 if (param_szr.state == "set")
                 {
-                    s = " -Z " + param_szr.value + " ";
+                    szrOption = " -Z " + param_szr.value + " ";
                 }
 
                 if (dependLst.Count > 0)
                 {
                     foreach (var item in dependLst)
                     {
-                        string exePath = string.Empty;
-                        exePath = getPlot30Path(exePath);
-                        int dependNum = 0;
+                        string exePath = getPlot30Path();
                         foreach (string line1 in item.param)
                         {
-                            string s1 = line1;
-                            string[] sArray = s1.Split('=');
+                            string[] sArray = line1.Split('=');
                             string param = sArray[0].Trim();
                             switch (param)
                             {
                                 case "a":
-                                    a = " -a " + sArray[1] + " ";
+                                    aOption = " -a " + sArray[1] + " ";
                                     break;
                                 case "zr":
-                                    p = " -z " + sArray[1] + " ";
+                                    zrOption = " -z " + sArray[1] + " ";
                                     break;
                                 case "v":
-                                    q = " -v " + sArray[1] + " ";
+                                    vOption = " -v " + sArray[1] + " ";
                                     break;
                                 case "t0":
-                                    r = " -t " + sArray[1] + " ";
+                                    t0Option = " -t " + sArray[1] + " ";
                                     break;
                                 case "d":
-                                    v = " -d " + sArray[1] + " ";
+                                    dOption = " -d " + sArray[1] + " ";
                                     break;
                                 case "szr":
-                                    s = " -Z " + sArray[1] + " ";
+                                    szrOption = " -Z " + sArray[1] + " ";
                                     break;
                                 case "sv":
-                                    t = " -V " + sArray[1] + " ";
+                                    svOption = " -V " + sArray[1] + " ";
                                     break;
                                 case "st0":
-                                    u = " -T " + sArray[1] + " ";
+                                    st0Option = " -T " + sArray[1] + " ";
                                     break;
                             }
-                            dependNum++;
                         }
 
-                        outFile outPathStr;
-                        outPathStr = getPlotFileName(outPath, item.name);
+                        outFile outPathStr = getPlotFileName(outPath, item.name);
 
                         plotFileNameLst.Add(outPathStr.path + "_" + item.name + outPathStr.extension);
 
@@ -1348,9 +1336,9 @@ namespace paraset1
                         seitouritsuStr.fileName = outStr.fileName;
                         seitouritsuStr.label = item.name;
                         seitouritsuStr.method = outPathStr.extension.Replace("_", "").Replace(".txt", "");
-                        string astr = a.Replace("-a", "").Trim();
-                        string vstr = q.Replace("-v", "").Trim();
-                        string zstr = p.Replace("-z", "").Trim();
+                        string astr = aOption.Replace("-a", "").Trim();
+                        string vstr = vOption.Replace("-v", "").Trim();
+                        string zstr = zrOption.Replace("-z", "").Trim();
                         seitouritsuStr.a = double.Parse(astr);
                         seitouritsuStr.v = double.Parse(vstr);
                         seitouritsuStr.z = double.Parse(zstr);
@@ -1358,15 +1346,15 @@ namespace paraset1
                         yosokuSeitouritsuLst.Add(seitouritsuStr);
 
                         string plotCommand
-                            = a
-                            + p
-                            + q
-                            + r
-                            + s
-                            + t
-                            + u
-                            + v
-                            + w
+                            = aOption
+                            + zrOption
+                            + vOption
+                            + t0Option
+                            + szrOption
+                            + svOption
+                            + st0Option
+                            + dOption
+                            + precisionOption
                             + " -o "
                             + "\""
                             + outPathStr.path
@@ -1380,10 +1368,8 @@ namespace paraset1
                 }
                 else
                 {
-                    string exePath = string.Empty;
-                    exePath = getPlot30Path(exePath);
-                    outFile outPathStr;
-                    outPathStr = getPlotFileName(outPath, string.Empty);
+                    string exePath = getPlot30Path();
+                    outFile outPathStr = getPlotFileName(outPath, string.Empty);
 
                     plotFileNameLst.Add(outPathStr.path + outPathStr.extension);
 
@@ -1391,9 +1377,9 @@ namespace paraset1
                     seitouritsuStr.fileName = outPathStr.path.Replace(plotpath, "");
                     seitouritsuStr.label = string.Empty;
                     seitouritsuStr.method = outPathStr.extension.Replace("_", "").Replace(".txt", "");
-                    string astr = a.Replace("-a", "").Trim();
-                    string vstr = q.Replace("-v", "").Trim();
-                    string zstr = p.Replace("-z", "").Trim();
+                    string astr = aOption.Replace("-a", "").Trim();
+                    string vstr = vOption.Replace("-v", "").Trim();
+                    string zstr = zrOption.Replace("-z", "").Trim();
                     seitouritsuStr.a = double.Parse(astr);
                     seitouritsuStr.v = double.Parse(vstr);
                     seitouritsuStr.z = double.Parse(zstr);
@@ -1401,15 +1387,15 @@ namespace paraset1
                     yosokuSeitouritsuLst.Add(seitouritsuStr);
 
                     string plotCommand
-                        = a
-                        + p
-                        + q
-                        + r
-                        + s
-                        + t
-                        + u
-                        + v
-                        + w
+                        = aOption
+                        + zrOption
+                        + vOption
+                        + t0Option
+                        + szrOption
+                        + svOption
+                        + st0Option
+                        + dOption
+                        + precisionOption
                         + " -o "
                         + "\""
                         + outPathStr.path
@@ -1420,11 +1406,11 @@ namespace paraset1
                 }
             }
 
-            string a1 = string.Empty;
-            string p1 = string.Empty;
-            string q1 = string.Empty;
-            string[] s1s = System.IO.Directory.GetFiles(plotpath, tbSave.Text + "_ez.out");
-            ezOutFileNameLst.AddRange(s1s);
+            string ezAOption = string.Empty;
+            string ezVOption = string.Empty;
+            string ezT0Option = string.Empty;
+            string[] ezOutFiles = System.IO.Directory.GetFiles(plotpath, tbSave.Text + "_ez.out");
+            ezOutFileNameLst.AddRange(ezOutFiles);
             List<string> eztxtLst = new List<string>();
 
             foreach (string item in ezOutFileNameLst)
@@ -1436,26 +1422,24 @@ namespace paraset1
                 while (streamR.Peek() >= 0)
                 {
                     line1 = streamR.ReadLine();
-                    string s2 = line1;
-                    string[] s2s = s2.Split(' ');
-                    a1 = " -a " + s2s[0];
-                    p1 = " -v " + s2s[1];
-                    q1 = " -t " + s2s[2];
+                    string[] ezValues = line1.Split(' ');
+                    ezAOption = " -a " + ezValues[0];
+                    ezVOption = " -v " + ezValues[1];
+                    ezT0Option = " -t " + ezValues[2];
                 }
                 streamR.Close();
 
-                string exePath = string.Empty;
-                exePath = getPlot30Path(exePath);
+                string exePath = getPlot30Path();
 
-                string eA = item.Replace("_ez.out", "");
-                ezPlotFileNameLst.Add(eA + "_EZ.txt");
+                string ezBasePath = item.Replace("_ez.out", "");
+                ezPlotFileNameLst.Add(ezBasePath + "_EZ.txt");
 
                 seitouritsu seitouritsuStr;
-                seitouritsuStr.fileName = eA.Replace(plotpath, "");
+                seitouritsuStr.fileName = ezBasePath.Replace(plotpath, "");
                 seitouritsuStr.label = seitouritsuStr.fileName.Replace(seitouritsuStr.fileName, string.Empty);
                 seitouritsuStr.method = "ez";
-                string astr = a1.Replace("-a", "").Trim();
-                string vstr = p1.Replace("-v", "").Trim();
+                string astr = ezAOption.Replace("-a", "").Trim();
+                string vstr = ezVOption.Replace("-v", "").Trim();
                 seitouritsuStr.a = double.Parse(astr);
                 seitouritsuStr.v = double.Parse(vstr);
                 seitouritsuStr.z = 0.5;
@@ -1463,13 +1447,13 @@ namespace paraset1
                 yosokuSeitouritsuLst.Add(seitouritsuStr);
 
                 string plotCommand
-                    = a1
+                    = ezAOption
                     + " -z 0.5"
-                    + p1
-                    + q1
+                    + ezVOption
+                    + ezT0Option
                     + " -Z 0 -V 0 -T 0 -d 0 -o "
                     + "\""
-                    + eA
+                    + ezBasePath
                     + "_EZ.txt"
                     + "\"";
 
@@ -1494,17 +1478,17 @@ namespace paraset1
 
                     if (param_a.state != "set")
                     {
-                        par_a = string.Format("{0, 9}", Math.Round(double.Parse(a1.Replace("-a", "").Trim()), 4, MidpointRounding.AwayFromZero));
+                        par_a = string.Format("{0, 9}", Math.Round(double.Parse(ezAOption.Replace("-a", "").Trim()), 4, MidpointRounding.AwayFromZero));
                     }
 
                     if (param_v.state != "set")
                     {
-                        par_v = string.Format("{0, 9}", Math.Round(double.Parse(p1.Replace("-v", "").Trim()), 4, MidpointRounding.AwayFromZero));
+                        par_v = string.Format("{0, 9}", Math.Round(double.Parse(ezVOption.Replace("-v", "").Trim()), 4, MidpointRounding.AwayFromZero));
                     }
 
                     if (param_t0.state != "set")
                     {
-                        par_t0 = string.Format("{0, 9}", Math.Round(double.Parse(q1.Replace("-t", "").Trim()), 4, MidpointRounding.AwayFromZero));
+                        par_t0 = string.Format("{0, 9}", Math.Round(double.Parse(ezT0Option.Replace("-t", "").Trim()), 4, MidpointRounding.AwayFromZero));
                     }
 
                     if (param_d.state != "set")
@@ -1531,23 +1515,23 @@ namespace paraset1
                     {
                         if (tbLoad.Text.Trim() == "*")
                         {
-                            par_file = " " + eA.Replace(plotpath, "");
+                            par_file = " " + ezBasePath.Replace(plotpath, "");
                         }
                         else
                         {
                             string s2 = tbLoad.Text.Replace("*", "");
-                            par_file = " " + eA.Replace(plotpath, "").Replace(s2, "");
+                            par_file = " " + ezBasePath.Replace(plotpath, "").Replace(s2, "");
                         }
                         par_file = string.Format("{0, 9}", par_file);
                     }
                     else
                     {
-                        par_file = " " + eA + ".dat";
+                        par_file = " " + ezBasePath + ".dat";
                     }
 
                     string logFilePath = plotpath + tbLog.Text + ".log";
 
-                    string ss
+                    string logLine
                         = par_file
                         + par_zr
                         + par_a
@@ -1564,10 +1548,10 @@ namespace paraset1
                         + "\r\n";
 
                     // テキストファイルに書き出し（同じ行が書かれていない場合）
-                    if (!File.Exists(logFilePath) || !File.ReadAllText(logFilePath, System.Text.Encoding.GetEncoding("shift_jis")).Contains(ss))
+                    if (!File.Exists(logFilePath) || !File.ReadAllText(logFilePath, System.Text.Encoding.GetEncoding("shift_jis")).Contains(logLine))
                     {
                         StreamWriter sw = new StreamWriter(logFilePath, true, System.Text.Encoding.GetEncoding("shift_jis"));
-                        sw.Write(ss);
+                        sw.Write(logLine);
                         sw.Close();
                     }
                 }
@@ -1575,7 +1559,7 @@ namespace paraset1
 
             checkGraphFile();
 
-            createSeitourituFile();
+            createSeitouritsuFile();
 
             this.Enabled = true;
             this.Activate();
@@ -1587,8 +1571,9 @@ namespace paraset1
             return;
         }
 
-        private static string getPlot30Path(string exePath)
+        private static string getPlot30Path()
         {
+            string exePath;
             if (File.Exists(@"C:\Program Files (x86)\Spinachpower\paraEs\plot30.exe"))
             {
                 exePath = @"C:\Program Files (x86)\Spinachpower\paraEs\plot30.exe";
@@ -1636,16 +1621,16 @@ namespace paraset1
             {
                 if (item.fileName == op.fileName)
                 {
-                    bool hasEqeual = false;
+                    bool hasEqual = false;
                     foreach (string optem in item.label)
                     {
                         if (optem == addLabel)
                         {
-                            hasEqeual = true;
+                            hasEqual = true;
                         }
                     }
 
-                    if (!hasEqeual)
+                    if (!hasEqual)
                     {
                         item.label.Add(addLabel);
                         flg = true;
@@ -1665,7 +1650,7 @@ namespace paraset1
             }
         }
 
-        private void createSeitourituFile()
+        private void createSeitouritsuFile()
         {
             List<string> plotstr = new List<string>();
             plotstr.Clear();
@@ -1673,7 +1658,7 @@ namespace paraset1
             plotstr.AddRange(list);
             List<string> pcaStr = new List<string>();
 
-            getYosokuseitouritsuValue();
+            getYosokuSeitouritsuValue();
             getSeitouritsuValue();
 
             foreach (string item in graphFileNameLst)
@@ -1793,8 +1778,6 @@ namespace paraset1
 
         private string[] getSeitouritsuValue(string datFilePath, string fileName, int correctNum, string label)
         {
-            string[] grapthName = null;
-
             int conditionNum = 0;
             int correctCount = 0;
             System.IO.StreamReader streamR = new System.IO.StreamReader(datFilePath, System.Text.Encoding.Default);
@@ -1845,14 +1828,12 @@ namespace paraset1
             }
             streamR.Close();
 
-            double correctRate = (double)correctCount / (double)conditionNum;
+            double correctRate = (double)correctCount / conditionNum;
             string[] sValue = { fileName, label, correctRate.ToString() };
-            grapthName = sValue;
-
-            return grapthName;
+            return sValue;
         }
 
-        private void getYosokuseitouritsuValue()
+        private void getYosokuSeitouritsuValue()
         {
             yseitouritsuLst.Clear();
             foreach (seitouritsu item in yosokuSeitouritsuLst)
@@ -1955,8 +1936,7 @@ namespace paraset1
             psInfo.RedirectStandardError = true;
 
             //アプリケーションを起動
-            System.Diagnostics.Process proc = null;
-            proc = Process.Start(psInfo);
+            System.Diagnostics.Process proc = Process.Start(psInfo);
             //標準エラー出力は非同期で読み捨てる（パイプが詰まらないように）
             proc.BeginErrorReadLine();
 
@@ -1965,15 +1945,12 @@ namespace paraset1
             proc.WaitForExit();
             proc.Close();
 
-            int iterationCount = 0;
-            iterationCount = stdout_str.IndexOf("total CPU time used: 0.0s");
-            if (iterationCount >= 0)
+            int failedIndex = stdout_str.IndexOf("total CPU time used: 0.0s");
+            if (failedIndex >= 0)
             {
-                int datCount = 0;
-                datCount = stdout_str.LastIndexOf(".dat", iterationCount);
-                int pathCount = 0;
-                pathCount = stdout_str.LastIndexOf(Path.DirectorySeparatorChar, datCount);
-                string fileName = stdout_str.Substring(pathCount + 1, datCount - pathCount - 1);
+                int datIndex = stdout_str.LastIndexOf(".dat", failedIndex);
+                int separatorIndex = stdout_str.LastIndexOf(Path.DirectorySeparatorChar, datIndex);
+                string fileName = stdout_str.Substring(separatorIndex + 1, datIndex - separatorIndex - 1);
                 setErrorLog(fileName, "fastdmの推定に失敗しました");
                 return false;
             }
@@ -1992,9 +1969,7 @@ namespace paraset1
             int i = 0;
             foreach (string item in outExtension)
             {
-                bool flg;
-                flg = outPath.Contains(item);
-                if (flg)
+                if (outPath.Contains(item))
                 {
                     outpathStr.path = outPath.Replace(item, "");
                     outpathStr.extension = plotExtension[i];
@@ -2154,13 +2129,11 @@ namespace paraset1
             {
                 if (retsuNum == 2)
                 {
-                    string[] errStr = { datPath.Replace(plotpath, ""), labelErr, datPath };
-                    errStrs = errStr;
+                    errStrs = new string[] { datPath.Replace(plotpath, ""), labelErr, datPath };
                 }
                 else
                 {
-                    string[] errStr = { datPath.Replace(plotpath, ""), nolabelErr, datPath };
-                    errStrs = errStr;
+                    errStrs = new string[] { datPath.Replace(plotpath, ""), nolabelErr, datPath };
                 }
                 return errStrs;
             }
@@ -2433,9 +2406,9 @@ namespace paraset1
             yosokuSeitouritsuLst.Clear();
 
             this.btnExe.Enabled = true;
-            this.lblctlfd.ForeColor = System.Drawing.Color.DarkGray;
+            this.lblCtlToFastdm.ForeColor = System.Drawing.Color.DarkGray;
             this.btnFastdm.Enabled = false;
-            this.lblfastdmplc.ForeColor = System.Drawing.Color.DarkGray;
+            this.lblFastdmToPlot.ForeColor = System.Drawing.Color.DarkGray;
             this.btnPlot.Enabled = false;
 
             param_a.initialization();
@@ -2466,8 +2439,8 @@ namespace paraset1
             this.btnFastdm.Visible = false;
 
             this.btnPlot.Visible = false;
-            this.lblctlfd.Visible = false;
-            this.lblfastdmplc.Visible = false;
+            this.lblCtlToFastdm.Visible = false;
+            this.lblFastdmToPlot.Visible = false;
 
             this.lvErrorLog.Items.Clear();
             this.lvErrorLog.Visible = false;
