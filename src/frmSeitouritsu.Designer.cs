@@ -35,12 +35,12 @@ namespace paraset1 {
             this.chtGraph = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.lblPcaPath = new System.Windows.Forms.Label();
             this.tbPcaPath = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblMethodCaption = new System.Windows.Forms.Label();
             this.lbMethod = new System.Windows.Forms.Label();
             this.chart25 = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.chart50 = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.chart75 = new System.Windows.Forms.DataVisualization.Charting.Chart();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lblJoukenCaption = new System.Windows.Forms.Label();
             this.lbJouken = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.chtGraph)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.chart25)).BeginInit();
@@ -79,14 +79,14 @@ namespace paraset1 {
             this.tbPcaPath.Size = new System.Drawing.Size(690, 19);
             this.tbPcaPath.TabIndex = 4;
             // 
-            // label1
+            // lblMethodCaption
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 5);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(48, 12);
-            this.label1.TabIndex = 5;
-            this.label1.Text = "method：";
+            this.lblMethodCaption.AutoSize = true;
+            this.lblMethodCaption.Location = new System.Drawing.Point(12, 5);
+            this.lblMethodCaption.Name = "lblMethodCaption";
+            this.lblMethodCaption.Size = new System.Drawing.Size(48, 12);
+            this.lblMethodCaption.TabIndex = 5;
+            this.lblMethodCaption.Text = "method：";
             // 
             // lbMethod
             // 
@@ -139,14 +139,14 @@ namespace paraset1 {
             this.chart75.Text = "chart1";
             this.chart75.MouseClick += new System.Windows.Forms.MouseEventHandler(this.chart75_MouseClick);
             // 
-            // label2
+            // lblJoukenCaption
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(147, 4);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(35, 12);
-            this.label2.TabIndex = 10;
-            this.label2.Text = "条件：";
+            this.lblJoukenCaption.AutoSize = true;
+            this.lblJoukenCaption.Location = new System.Drawing.Point(147, 4);
+            this.lblJoukenCaption.Name = "lblJoukenCaption";
+            this.lblJoukenCaption.Size = new System.Drawing.Size(35, 12);
+            this.lblJoukenCaption.TabIndex = 10;
+            this.lblJoukenCaption.Text = "条件：";
             // 
             // lbJouken
             // 
@@ -163,12 +163,12 @@ namespace paraset1 {
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(792, 701);
             this.Controls.Add(this.lbJouken);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.lblJoukenCaption);
             this.Controls.Add(this.chart75);
             this.Controls.Add(this.chart50);
             this.Controls.Add(this.chart25);
             this.Controls.Add(this.lbMethod);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblMethodCaption);
             this.Controls.Add(this.tbPcaPath);
             this.Controls.Add(this.lblPcaPath);
             this.Controls.Add(this.chtGraph);
@@ -191,12 +191,12 @@ namespace paraset1 {
         private System.Windows.Forms.DataVisualization.Charting.Chart chtGraph;
         private System.Windows.Forms.Label lblPcaPath;
         private System.Windows.Forms.TextBox tbPcaPath;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblMethodCaption;
         private System.Windows.Forms.Label lbMethod;
         private System.Windows.Forms.DataVisualization.Charting.Chart chart25;
         private System.Windows.Forms.DataVisualization.Charting.Chart chart50;
         private System.Windows.Forms.DataVisualization.Charting.Chart chart75;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lblJoukenCaption;
         private System.Windows.Forms.Label lbJouken;
     }
 }

@@ -37,7 +37,7 @@ namespace paraset1 {
         public string pcaFilePath;
         public string logFilePath;
 
-        private string clikedItem;
+        private string clickedItem;
         private double graphMaxValue;
         private double graphMinValue;
 
@@ -74,7 +74,7 @@ namespace paraset1 {
         /// <param name="e">呼出し結果</param>
         private void frmSeitouritsu_Load(object sender, EventArgs e) {
             fileNameLst.Clear();
-            clikedItem = string.Empty;
+            clickedItem = string.Empty;
             outputLst.Clear();
             getOutputLst();
             editgraphFileNameLst();
@@ -284,46 +284,44 @@ namespace paraset1 {
                         if (line.Count() < 2) { continue; }
                         if (fileNameBuf.Length == 2 && line[0] != fileNameBuf[1]) { continue; }
                         if (fileNameBuf.Length == 3 && (line[0] != fileNameBuf[1] || line[1] != fileNameBuf[2])) { continue; }
-                        Double accuracy = 0;
                         int lineNum = line.Count();
-                        accuracy = Double.Parse(line[lineNum - 1]);
-                        if (line[lineNum - 2] == "0") { accuracy = -1 * accuracy; }
-                        datLst.Add(accuracy);
+                        Double time = Double.Parse(line[lineNum - 1]);
+                        if (line[lineNum - 2] == "0") { time = -1 * time; }
+                        datLst.Add(time);
                     }
                     sr.Close();
-                    Double graph25y = getPercentile(datLst, percentile);
+                    Double dataPercentile = getPercentile(datLst, percentile);
                     sr = new StreamReader(methodPath, System.Text.Encoding.Default);
 
-                    Double fileGraph25y = 0;
-                    Double minVlaue = 0;
-                    Double minValue = 0;
-                    Double maxValue = 0;
-                    Double minAccuracy = 0;
+                    Double estimatedPercentile = 0;
+                    Double probability = 0;
+                    Double lowerProbability = 0;
+                    Double upperProbability = 0;
+                    Double lowerTime = 0;
                     while (sr.Peek() >= 0) {
                         string stBuf = sr.ReadLine();
                         string[] line = stBuf.Split(delimiter);
-                        minVlaue = Double.Parse(line[1]);
+                        probability = Double.Parse(line[1]);
 
-                        if (minVlaue < (percentile / 100)) {
-                            minValue = minVlaue;
-                            minAccuracy = Double.Parse(line[0]);
+                        if (probability < (percentile / 100)) {
+                            lowerProbability = probability;
+                            lowerTime = Double.Parse(line[0]);
                             continue;
-                        } else if (minVlaue > (percentile / 100)) {
-                            maxValue = minVlaue;
-                            Double maxAccuracyBuf = Double.Parse(line[0]);
-                            fileGraph25y = minAccuracy + (((percentile / 100) - minValue) * (maxAccuracyBuf - minAccuracy)) / (maxValue - minValue);
+                        } else if (probability > (percentile / 100)) {
+                            upperProbability = probability;
+                            Double upperTime = Double.Parse(line[0]);
+                            estimatedPercentile = lowerTime + (((percentile / 100) - lowerProbability) * (upperTime - lowerTime)) / (upperProbability - lowerProbability);
                             break;
                         } else {
-                            fileGraph25y = Double.Parse(line[0]);
+                            estimatedPercentile = Double.Parse(line[0]);
                             break;
                         }
                     }
                     sr.Close();
-                    Double graph25xValue = graph25y;
-                    graphValueList tempGraph25 = new graphValueList();
-                    tempGraph25.x = graph25xValue;
-                    tempGraph25.y = fileGraph25y;
-                    dataLst.Add(tempGraph25);
+                    graphValueList point = new graphValueList();
+                    point.x = dataPercentile;
+                    point.y = estimatedPercentile;
+                    dataLst.Add(point);
                     percentileFileNameLst.Add(fileName);
                 }
             }
@@ -425,10 +423,10 @@ namespace paraset1 {
                     return;
                 } else {
                     int dataCount = ret.PointIndex;
-                    clikedItem = ret.Series.Name == "正答率" ? getFilePath(dataCount) : percentileFileNameLst[dataCount];
+                    clickedItem = ret.Series.Name == "正答率" ? getFilePath(dataCount) : percentileFileNameLst[dataCount];
                     ContextMenuStrip cmsGraphPoint = new ContextMenuStrip();
                     cmsGraphPoint.Items.Clear();
-                    cmsGraphPoint.Items.Add(new ToolStripMenuItem() { Name = "ID", Text = clikedItem, Font = new Font("メイリオ", 9, FontStyle.Bold) });
+                    cmsGraphPoint.Items.Add(new ToolStripMenuItem() { Name = "ID", Text = clickedItem, Font = new Font("メイリオ", 9, FontStyle.Bold) });
                     cmsGraphPoint.Items.Add(new ToolStripMenuItem() { Name = "Graph", Text = "累積確率分布図作成", Font = new Font("メイリオ", 9, FontStyle.Regular) });
                     cmsGraphPoint.ItemClicked += cmsGraphPoint_ItemClicked;
                     cmsGraphPoint.Show(MousePosition);
@@ -436,48 +434,45 @@ namespace paraset1 {
             }
         }
         private string getFilePath(int dataCount) {
-            string filePath = string.Empty;
-            filePath = fileNameLst[dataCount];
-            return filePath;
+            return fileNameLst[dataCount];
         }
 
         private void cmsGraphPoint_ItemClicked(object sender, ToolStripItemClickedEventArgs e) {
             ToolStripItem tsi = e.ClickedItem;
             switch (tsi.Name) {
                 case "Graph":
-                    bool possibleCreateGraph = checkPossibleCreateGraph(clikedItem);
+                    bool possibleCreateGraph = checkPossibleCreateGraph(clickedItem);
                     if (possibleCreateGraph) {
                         //地点、hospitalなどはファイルにあるが、実験状態を含めなくてもファイル名のみでグラフは作成できるように
-                        string fileName = clikedItem;
-                        int index = clikedItem.IndexOf('_');
+                        string fileName = clickedItem;
+                        int index = clickedItem.IndexOf('_');
                         if (0 <= index) {
-                            int j = clikedItem.Length;
-                            fileName = clikedItem.Substring(0, index);
+                            fileName = clickedItem.Substring(0, index);
                         }
                         frmGraph frmg = new frmGraph();
-                        frmg.Text = clikedItem + " 散布図";
+                        frmg.Text = clickedItem + " 散布図";
                         frmg.folderPath = this.folderPath;
                         //地点、hospitalからの情報を含まない
                         frmg.fileName = fileName;
                         frmg.label = this.label;
                         frmg.ctlFileNameLst = ctlFileNameLst;
                         frmg.logFilePath = pcaFilePath.Replace(".pca", ".log");
-                        frmg.ksPlotFilePath = getPlotFilePath(clikedItem, "_ks.txt");
-                        frmg.mlPlotFilePath = getPlotFilePath(clikedItem, "_ml.txt");
-                        frmg.csPlotFilePath = getPlotFilePath(clikedItem, "_cs.txt");
-                        frmg.ksOutFilePath = getOutFilePath(clikedItem, "_ks.out");
-                        frmg.mlOutFilePath = getOutFilePath(clikedItem, "_ml.out");
-                        frmg.csOutFilePath = getOutFilePath(clikedItem, "_cs.out");
-                        frmg.ezOutFilePath = getOutFilePath(clikedItem, "_ez.out");
+                        frmg.ksPlotFilePath = getPlotFilePath(clickedItem, "_ks.txt");
+                        frmg.mlPlotFilePath = getPlotFilePath(clickedItem, "_ml.txt");
+                        frmg.csPlotFilePath = getPlotFilePath(clickedItem, "_cs.txt");
+                        frmg.ksOutFilePath = getOutFilePath(clickedItem, "_ks.out");
+                        frmg.mlOutFilePath = getOutFilePath(clickedItem, "_ml.out");
+                        frmg.csOutFilePath = getOutFilePath(clickedItem, "_cs.out");
+                        frmg.ezOutFilePath = getOutFilePath(clickedItem, "_ez.out");
                         List<string> ezPlotFilePathLst = new List<string>();
-                        ezPlotFilePathLst.AddRange(getPlotFilePath(clikedItem, "_EZ.txt"));
+                        ezPlotFilePathLst.AddRange(getPlotFilePath(clickedItem, "_EZ.txt"));
                         if (ezPlotFilePathLst.Count != 0) {
                             frmg.ezPlotFilePath = ezPlotFilePathLst[0];
                         }
                         frmg.Show();
                         break;
                     } else {
-                        string msg = createErrorMessage(clikedItem);
+                        string msg = createErrorMessage(clickedItem);
                         MessageBox.Show(msg, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
                     }
@@ -490,13 +485,13 @@ namespace paraset1 {
         /// <param name="fileName">確率分布図作成のためのファイルパス</param>
         /// <returns>確率分布図作成の可否</returns>
         private bool checkPossibleCreateGraph(string fileName) {
-            bool posibleResult = false;
+            bool possibleResult = false;
             foreach (string item in graphFileNameLst) {
                 if (fileName == item) {
-                    posibleResult = true;
+                    possibleResult = true;
                 }
             }
-            return posibleResult;
+            return possibleResult;
         }
 
         /// <summary>
@@ -517,7 +512,6 @@ namespace paraset1 {
             // fileNameから"_position"を削除
             int index = fileName.IndexOf('_');
             if (0 <= index) {
-                int j = fileName.Length;
                 fileName = fileName.Substring(0, index);
             }
             // filePathLstにはfileName(label)_アンダーバー_実行パラメータ名.outのfilePathが入っている
@@ -547,7 +541,6 @@ namespace paraset1 {
             if (method == "_EZ.txt") {
                 int index = fileName.IndexOf('_');
                 if (0 <= index) {
-                    int j = fileName.Length;
                     fileName = fileName.Substring(0, index);
                 }
             }
@@ -604,7 +597,6 @@ namespace paraset1 {
 
 
         private void percentileLogWrite(List<Double> dataLst, Double percentile, Double value) {
-            DateTime dt = DateTime.Today;
             string logPath = folderPath + "logPercentile" + percentile + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".plog";
 
             StreamWriter swLog = new StreamWriter(logPath, true, System.Text.Encoding.GetEncoding("Shift_Jis"));
@@ -613,8 +605,7 @@ namespace paraset1 {
             swLog.WriteLine(value);
             // 反応時間
             foreach (double item in dataLst) {
-                double i = (double)item;
-                swLog.WriteLine(i);
+                swLog.WriteLine(item);
             }
             swLog.Close();
         }
