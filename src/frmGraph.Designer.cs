@@ -295,7 +295,7 @@ namespace paraset1
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmGraph";
             this.Text = "累積確率分布図";
-            this.Load += new System.EventHandler(this.formGraph_Load);
+            this.Load += new System.EventHandler(this.frmGraph_Load);
             ((System.ComponentModel.ISupportInitialize)(this.chtGraph)).EndInit();
             this.gbFilePath.ResumeLayout(false);
             this.gbFilePath.PerformLayout();

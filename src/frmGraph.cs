@@ -62,7 +62,7 @@ namespace paraset1
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void formGraph_Load(object sender, EventArgs e)
+        private void frmGraph_Load(object sender, EventArgs e)
         {
             outFilePathLst.Clear();
             ctlFilePathLst.Clear();
@@ -79,7 +79,7 @@ namespace paraset1
             drawEzGraph(ezOutFilePath, ezPlotFilePath, "EZ法による推定", Color.SteelBlue);
             drawSetParam();
             drawSampleDistribution();
-            setGaphMaxMin();
+            setGraphMaxMin();
             setGraphVisibleCheckBox();
         }
 
@@ -148,11 +148,11 @@ namespace paraset1
                 while (reader.Peek() >= 0)
                 {
                     string line = reader.ReadLine();
-                    string[] separator = line.Split(' ');
+                    string[] fields = line.Split(' ');
 
                     graphValueList readWK;
-                    readWK.x = double.Parse(separator[0]);
-                    readWK.y = double.Parse(separator[1]);
+                    readWK.x = double.Parse(fields[0]);
+                    readWK.y = double.Parse(fields[1]);
 
                     graphValueLst.Add(readWK);
                     graphXValueLst.Add(readWK.x);
@@ -194,15 +194,15 @@ namespace paraset1
             {
                 string line = loadStreamReader.ReadLine();
                 // tabかスペース（' '）で分割する
-                string[] separator = splitInTabOrSpace(line);
-                if (separator.Length < 2) { continue; }
+                string[] fields = splitInTabOrSpace(line);
+                if (fields.Length < 2) { continue; }
 
                 int firstIndex = 0;
                 int secondIndex = 1;
 
                 // カラム数が2の場合
                 // 例）100		0.5
-                if (separator.Length == 2)
+                if (fields.Length == 2)
                 {
                     firstIndex = 0;
                     secondIndex = 1;
@@ -210,7 +210,7 @@ namespace paraset1
                 // カラム数が3の場合
                 // 例）第1カラム => 1,2,3 等
                 //    第2カラム => 100		0.5
-                else if (separator.Length == 3)
+                else if (fields.Length == 3)
                 {
                     firstIndex = 1;
                     secondIndex = 2;
@@ -219,39 +219,39 @@ namespace paraset1
                 // 例）第1カラム => c,medium,easy
                 //    第2カラム => 1,2,3 等
                 //    第3カラム => 100		0.5
-                else if (separator.Length == 4)
+                else if (fields.Length == 4)
                 {
                     firstIndex = 2;
                     secondIndex = 3;
                 }
 
-                if (separator[firstIndex] != "1")
+                if (fields[firstIndex] != "1")
                 {
-                    separator[secondIndex] = "-" + separator[secondIndex];
+                    fields[secondIndex] = "-" + fields[secondIndex];
                 }
 
                 if (label == "なし")
                 {
-                    sampleDistribution.Add(Double.Parse(separator[secondIndex]));
+                    sampleDistribution.Add(Double.Parse(fields[secondIndex]));
                     count++;
                 }
                 else
                 {
-                    string[] labelHyphenArr = label.Split('_');
+                    string[] labelParts = label.Split('_');
 
-                    if (labelHyphenArr.Length == 1)
+                    if (labelParts.Length == 1)
                     {
-                        if (separator[0] == labelHyphenArr[0])
+                        if (fields[0] == labelParts[0])
                         {
-                            sampleDistribution.Add(Double.Parse(separator[secondIndex]));
+                            sampleDistribution.Add(Double.Parse(fields[secondIndex]));
                             count++;
                         }
                     }
-                    else if (labelHyphenArr.Length == 2)
+                    else if (labelParts.Length == 2)
                     {
-                        if (separator[0] == labelHyphenArr[0] && separator[1] == labelHyphenArr[1])
+                        if (fields[0] == labelParts[0] && fields[1] == labelParts[1])
                         {
-                            sampleDistribution.Add(Double.Parse(separator[secondIndex]));
+                            sampleDistribution.Add(Double.Parse(fields[secondIndex]));
                             count++;
                         }
                     }
@@ -278,7 +278,7 @@ namespace paraset1
 
             for (int i = 1; i <= count; i++)
             {
-                double wk = (double)i / (double)count;
+                double wk = (double)i / count;
                 sampleDistribution.Add(wk);
             }
 
@@ -305,7 +305,7 @@ namespace paraset1
         /// <summary>
         /// グラフの最大・最小値の設定
         /// </summary>
-        private void setGaphMaxMin()
+        private void setGraphMaxMin()
         {
             graphXValueLst.Sort();
 
@@ -376,13 +376,13 @@ namespace paraset1
                 string line = reader.ReadLine();
 
                 // ' = 'で分割
-                string[] separator = line.Split('=');
+                string[] fields = line.Split('=');
 
                 // ' '（空白）を削除
-                separator[0] = separator[0].Replace(" ", "");
-                separator[1] = separator[1].Replace(" ", "");
+                fields[0] = fields[0].Replace(" ", "");
+                fields[1] = fields[1].Replace(" ", "");
 
-                string line2 = separator[0] + " " + separator[1];
+                string line2 = fields[0] + " " + fields[1];
 
                 paramLst.Add(line2);
             }
@@ -452,48 +452,36 @@ namespace paraset1
                 paramValueLst.Add(paramWk);
             }
 
-            string paramValue = string.Empty;            
-            
-            paramValue = searchParamValue("precision");
+            string paramValue = searchParamValue("precision");
             if (paramValue != "-")
             {
                 paramValue = paramValue.Substring(0, 1);
             }
             lblParamVal.setPrecisionValue(paramValue);
 
-            paramValue = string.Empty;            
             paramValue = searchParamValue("method");
             lblParamVal.setMethodValue(paramValue);
 
-            paramValue = string.Empty;            
             paramValue = searchParamValue("a");
             lblParamVal.setAValue(paramValue);
             
-            paramValue = string.Empty;            
             paramValue = searchParamValue("zr");
             lblParamVal.setZrValue(paramValue);
            
-            paramValue = string.Empty;            
             paramValue = searchParamValue("v");
             lblParamVal.setVValue(paramValue);
            
-            paramValue = string.Empty;            
             paramValue = searchParamValue("t0");
             lblParamVal.setT0Value(paramValue);
 
-            paramValue = string.Empty;            
             paramValue = searchParamValue("szr");
             lblParamVal.setSzrValue(paramValue);
             
-            paramValue = string.Empty;            
             paramValue = searchParamValue("sv");
             lblParamVal.setSvValue(paramValue);
-            paramValue = string.Empty;            
             
             paramValue = searchParamValue("st0");
             lblParamVal.setSt0Value(paramValue);
-            
-            paramValue = string.Empty;
             
             paramValue = searchParamValue("d");
             lblParamVal.setDValue(paramValue);            
@@ -599,7 +587,7 @@ namespace paraset1
         /// <param name="graphName"></param>
         private void setGraphVisible(string graphName)
         {
-            chtGraph.Series[graphName].Enabled = chtGraph.Series[graphName].Enabled ? false : true;
+            chtGraph.Series[graphName].Enabled = !chtGraph.Series[graphName].Enabled;
         }
 
         /// <summary> 
