@@ -128,7 +128,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         /// <summary>Lays out the plot area and returns the map from a point's values to its pixel.</summary>
-        Func<double, double, PointF> Layout(out Rectangle plot, out double[] x, out double[] y)
+        Func<double, double, PointF> PlotLayout(out Rectangle plot, out double[] x, out double[] y)
         {
             int legend = Legends.Count == 0 ? 0 : Shown.Select(s => TextRenderer.MeasureText(s.Name, Font).Width + 30).DefaultIfEmpty(0).Max();
             plot = new Rectangle(60, 10, Math.Max(Width - 70 - legend, 10), Math.Max(Height - 60, 10));
@@ -154,7 +154,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Graphics g = e.Graphics;
             Rectangle plot;
             double[] x, y;
-            Func<double, double, PointF> map = Layout(out plot, out x, out y);
+            Func<double, double, PointF> map = PlotLayout(out plot, out x, out y);
             Axis axisX = ChartAreas[0].AxisX, axisY = ChartAreas[0].AxisY;
             var center = new StringFormat { Alignment = StringAlignment.Center };
             var right = new StringFormat { Alignment = StringAlignment.Far, LineAlignment = StringAlignment.Center };
@@ -216,7 +216,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             if (ChartAreas.Count == 0) return result;
             Rectangle plot;
             double[] rx, ry;
-            Func<double, double, PointF> map = Layout(out plot, out rx, out ry);
+            Func<double, double, PointF> map = PlotLayout(out plot, out rx, out ry);
             foreach (Series s in Shown)
             {
                 float reach = s.MarkerSize / 2f + 1;
