@@ -393,19 +393,19 @@ namespace paraset1
 
         /// --------------------------------------------------------------------------
         ///	<summary>
-        ///	制御名 ＝ lblSt
+        ///	制御名 ＝ lblSt0
 
         /// </summary>
-        private void lblSt_Click(object sender, EventArgs e)
+        private void lblSt0_Click(object sender, EventArgs e)
         {
         }
 
         /// --------------------------------------------------------------------------
         ///	<summary>
-        ///	制御名 ＝ lblStValue
+        ///	制御名 ＝ lblSt0Value
 
         /// </summary>
-        private void lblStValue_Click(object sender, EventArgs e)
+        private void lblSt0Value_Click(object sender, EventArgs e)
         {
         }
 
@@ -644,7 +644,7 @@ namespace paraset1
             this.lblSt0Value.Size = new System.Drawing.Size(65, 16);
             this.lblSt0Value.TabIndex = 15;
             this.lblSt0Value.Text = "123456789";
-            this.lblSt0Value.Click += new System.EventHandler(this.lblStValue_Click);
+            this.lblSt0Value.Click += new System.EventHandler(this.lblSt0Value_Click);
             // 
             // lblSt0
             // 
@@ -655,7 +655,7 @@ namespace paraset1
             this.lblSt0.Size = new System.Drawing.Size(24, 16);
             this.lblSt0.TabIndex = 14;
             this.lblSt0.Text = "st0";
-            this.lblSt0.Click += new System.EventHandler(this.lblSt_Click);
+            this.lblSt0.Click += new System.EventHandler(this.lblSt0_Click);
             // 
             // lblDValue
             // 
